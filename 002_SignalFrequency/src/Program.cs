@@ -1,0 +1,17 @@
+using System;
+using System.Windows.Forms;
+
+namespace Signal_Frequency {
+	static class Program {
+		/// <summary>
+		/// 應用程式的主要進入點。
+		/// </summary>
+		[STAThread]
+		static void Main() {
+			Application.EnableVisualStyles();
+			// Must run before any window is created.
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new Form1());
+		}
+	}
+}
