@@ -118,9 +118,9 @@ namespace PTMC12_Ns
 
         public static uint CloseAll()
         {
-            uint[] boardNos;
+            List<uint> boardNos;
             lock (openBoards)
-                boardNos = new List<uint>(openBoards.Keys).ToArray();
+                boardNos = new List<uint>(openBoards.Keys);
             foreach (uint dwBoardNo in boardNos)
                 CloseBoard(dwBoardNo);
             return NoError;
