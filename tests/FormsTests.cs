@@ -26,11 +26,12 @@ public class FormsTests
     }
 
     // Runs the action once, after the delay, from a WinForms timer on the UI thread.
-    static void After(int milliseconds, Action action)
+    static Timer After(int milliseconds, Action action)
     {
         Timer timer = new Timer { Interval = milliseconds };
         timer.Tick += delegate { timer.Stop(); action(); };
         timer.Start();
+        return timer;
     }
 
     // A MessageBox is modal: a timer finds the first among the open forms, keeps its text and
@@ -109,13 +110,14 @@ public class FormsTests
         Assert.True(form.IsDisposed);
     }
 
-    static Form RunWatchDog(Action whileRunning, out List<string> messages)
+    static Form RunWatchDog(string boards, Action whileRunning, out List<string> messages)
     {
-        Form form = Show(new WatchDog.Form1(), "1");
+        Form form = Show(new WatchDog.Form1(), boards);
         messages = WatchMessageBox();
         whileRunning();
-        After(2500, () => Click(form, "btnStart"));
+        Timer stop = After(2500, () => Click(form, "btnStart"));
         Click(form, "btnStart");
+        stop.Stop();
         return form;
     }
 
@@ -123,7 +125,7 @@ public class FormsTests
     public void WatchDog_RefreshedInTime_SaysSuccess()
     {
         List<string> messages;
-        Form form = RunWatchDog(() => { }, out messages);
+        Form form = RunWatchDog("1", () => { }, out messages);
         Assert.Equal(new[] { "Watchdog is success now" }, messages);
         Assert.Equal("0", Text(form, "lblCurrentLowCount"));
         form.Close();
@@ -133,9 +135,33 @@ public class FormsTests
     public void WatchDog_RefreshHeldBack_SaysFailure()
     {
         List<string> messages;
-        Form form = RunWatchDog(() => After(200, () => System.Threading.Thread.Sleep(1500)), out messages);
+        Form form = RunWatchDog("1", () => After(200, () => System.Threading.Thread.Sleep(1500)), out messages);
         Assert.Equal(new[] { "Watchdog is failure now" }, messages);
         Assert.NotEqual("0", Text(form, "lblCurrentLowCount"));
         form.Close();
+    }
+
+    [Fact]
+    public void WatchDog_WithNoBoard_SaysSoAndDoesNotRun()
+    {
+        List<string> messages;
+        Form form = RunWatchDog("0", () => { }, out messages);
+        Assert.Equal(new[] { "This board can't active!!" }, messages);
+        Assert.Equal("Start and Refresh", Text(form, "btnStart"));
+        form.Close();
+    }
+
+    [Fact]
+    public void WatchDog_ExitWhileRunning_EndsTheRun()
+    {
+        Form form = Show(new WatchDog.Form1(), "1");
+        Button start = Find<Button>(form, "btnStart");
+        After(500, () => Click(form, "btnExit"));
+        // Ends a run that closing the window failed to end, so that the test fails and does not hang.
+        Timer stop = After(2500, () => start.Text = "Start and Refresh");
+        start.PerformClick();
+        Assert.True(form.IsDisposed);
+        Assert.True(stop.Enabled);
+        stop.Stop();
     }
 }

@@ -192,6 +192,12 @@ namespace WatchDog
 
                 //OpenBoard
                 i = PTMC12_Ns.PTMC12.OpenBoard(dwBoardNo, 1);
+                if (i != 0)
+                {
+                    MessageBox.Show("This board can't active!!");
+                    nudActiveBoard.Enabled = true;
+                    return;
+                }
 
                 PTMC12_Ns.PTMC12.WriteCounter(dwBoardNo, counter, cMode, 65535);
                 
@@ -209,8 +215,8 @@ namespace WatchDog
                 i = PTMC12_Ns.PTMC12.EnableInt(dwBoardNo);
 
                 // The button text is the run flag. DoEvents lets the Stop click run inside this
-                // loop and change the text, which ends the loop.
-                while (btnStart.Text == "Stop set counter")
+                // loop and change the text, which ends the loop; closing the window ends it too.
+                while (btnStart.Text == "Stop set counter" && !IsDisposed)
                 {
                     // Reloading 65535 on every pass keeps the counter from running out. Any
                     // interrupt counted means a reload came too late.
