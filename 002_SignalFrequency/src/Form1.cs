@@ -74,7 +74,7 @@ namespace Signal_Frequency {
 			PTMC12.ReadCounter(dwBoardNo, byAddr, out dwTemp);
 			// The counters are preset to 65535, so the count is 65535 minus the reading, plus 2.
 			// For example, a reading of 65455 gives 82.
-			dwCount = (uint)(65535 - dwTemp + 2);
+			dwCount = 65535 - dwTemp + 2;
 			dblMicroS = 8.192 / dwCount;
 			// The frequency is the count times 1000 divided by 8.192, so 82 counts give about
 			// 10010 Hz.

@@ -164,7 +164,7 @@ namespace WatchDog
             i = PTMC12_Ns.PTMC12.DriverInit();
             i = PTMC12_Ns.PTMC12.DetectBoards();
             lblTotalBoard.Text = Convert.ToString(i);
-            nudActiveBoard.Maximum =(decimal) i;
+            nudActiveBoard.Maximum = i;
             nudActiveBoard.Minimum = 1;
 
             counter = 3;
