@@ -34,7 +34,7 @@ namespace Signal_Frequency {
 		}
 
 		private void btnGetpulsewidth_Click(object sender, EventArgs e) {
-			double dblFreq, dblMicroS;
+			double dblFreq, dblMilliS;
 			byte byAddr;
 			byte byData;
 			byte byPolling;
@@ -75,10 +75,10 @@ namespace Signal_Frequency {
 			// The counters are preset to 65535, so the count is 65535 minus the reading, plus 2.
 			// For example, a reading of 65455 gives 82.
 			dwCount = 65535 - dwTemp + 2;
-			dblMicroS = 8.192 / dwCount;
+			dblMilliS = 8.192 / dwCount;
 			// The frequency is the count times 1000 divided by 8.192, so 82 counts give about
 			// 10010 Hz.
-			dblFreq = (1 / dblMicroS) * 1000;
+			dblFreq = (1 / dblMilliS) * 1000;
 			lxbShow.Items.Add("Count=" + Convert.ToString(dwCount) +
 											 "     Frequency=" + Convert.ToString(dblFreq) + " Hz");
 			// The board is opened and closed on every click.
